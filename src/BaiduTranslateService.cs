@@ -15,8 +15,9 @@ namespace CmThirdPartyService
     /// <summary>
     /// Every request is sent to this single endpoint, and the query parameters are appended
     /// straight after the trailing '?'.
+    /// The environment variable BAIDU_TRANSLATE_URL replaces the address when it is set.
     /// </summary>
-    private static string baseUrl = "http://api.fanyi.baidu.com/api/trans/vip/translate?";
+    private static string baseUrl = Environment.GetEnvironmentVariable("BAIDU_TRANSLATE_URL") ?? "http://api.fanyi.baidu.com/api/trans/vip/translate?";
     private static string appId = "YOUR_APP_ID";
     private static string secretKey = "YOUR_SECRET_KEY";
     //公司用APIKEY
@@ -73,10 +74,9 @@ namespace CmThirdPartyService
         url += "&sign=" + sign;
 
         url += "&tts=0"; //是否发音 0|1
-        // Dictionary data is requested off here, yet the en/zh branches still deserialize
-        // result.dict for every item. That dict string must therefore be present in the reply for
-        // the parsing step to have anything to read.
-        url += "&dict=0"; //是否返回词典信息 0|1
+        // Dictionary data is requested, so every item carries the dict string that the en/zh
+        // branches deserialize.
+        url += "&dict=1"; //是否返回词典信息 0|1
 
         //解析json
         BaiduTranslateResult objResult = new BaiduTranslateResult();
