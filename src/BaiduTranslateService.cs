@@ -1,7 +1,6 @@
 using CmHttpService;
-using CmThirdPartyService.Helper;
 using CmThirdPartyService.Model;
-using Newtonsoft.Json.Linq;
+using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Security.Cryptography;
@@ -25,7 +24,7 @@ namespace CmThirdPartyService
     //公司user_key
     private static string companyAppsecrectKey = "YOUR_COMPANY_SECRET_KEY";
 
-    private static System.Collections.Generic.Dictionary<string, string> SupportLangs = new System.Collections.Generic.Dictionary<string, string>
+    private static Dictionary<string, string> SupportLangs = new Dictionary<string, string>
         {
             {"zh", "Simplified_Chinese"},
             {"en", "English"},
@@ -62,14 +61,14 @@ namespace CmThirdPartyService
         // The signature is the lowercase hex MD5 of appid + raw query text + salt + key, joined in
         // that order. The text is signed before it is URL-encoded, so changing the order or
         // signing the encoded text would make the signature fail to match.
-        string sign = EncryptString(@companyAppId + q1 + salt + @companyAppsecrectKey);
+        string sign = EncryptString(companyAppId + q1 + salt + companyAppsecrectKey);
         string url = baseUrl;
         // Only the query text is URL-encoded. from and to are appended as given, so they must
         // already be safe codes such as the keys of SupportLangs.
         url += "q=" + HttpUtility.UrlEncode(q1);
         url += "&from=" + from;
         url += "&to=" + to;
-        url += "&appid=" + @companyAppId;
+        url += "&appid=" + companyAppId;
         url += "&salt=" + salt;
         url += "&sign=" + sign;
 
@@ -91,7 +90,7 @@ namespace CmThirdPartyService
             {
               // The dict field arrives as a JSON string nested inside the reply, so it gets a
               // second deserialization pass into WordMeans.
-              result.WordMeans.Add(Newtonsoft.Json.JsonConvert.DeserializeObject<WordMeans>(result.dict));
+              result.WordMeans.Add(JsonConvert.DeserializeObject<WordMeans>(result.dict));
             }
             objResult = BaiduTranslateDerivativeHelper.GetBaiduTranslateResultFromEnToCn(transResult);
 
@@ -117,7 +116,7 @@ namespace CmThirdPartyService
             {
               // This is the same nested-JSON step as in the en→zh branch, but it targets the
               // Chinese-side model WordMeansCn.
-              result.WordMeansCns.Add(Newtonsoft.Json.JsonConvert.DeserializeObject<WordMeansCn>(result.dict));
+              result.WordMeansCns.Add(JsonConvert.DeserializeObject<WordMeansCn>(result.dict));
             }
             objResult = BaiduTranslateDerivativeHelper.GetBaiduTranslateResultFromCnToEn(transResult);
 
@@ -157,7 +156,7 @@ namespace CmThirdPartyService
 
     }
 
-    public static System.Collections.Generic.Dictionary<string, string> GetSupportLangs()
+    public static Dictionary<string, string> GetSupportLangs()
     {
       // This returns the shared static dictionary itself, so changes made by a caller affect every
       // later call.
