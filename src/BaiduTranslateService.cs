@@ -51,9 +51,6 @@ namespace CmThirdPartyService
     {
       try
       {
-        string q1 = src;
-        string from = froms;
-        string to = tos;
         Random rd = new Random();
         // The salt is a random number from 0 to 99999. The same value must go both into the
         // signature and into the salt parameter.
@@ -61,13 +58,13 @@ namespace CmThirdPartyService
         // The signature is the lowercase hex MD5 of appid + raw query text + salt + key, joined in
         // that order. The text is signed before it is URL-encoded, so changing the order or
         // signing the encoded text would make the signature fail to match.
-        string sign = EncryptString(companyAppId + q1 + salt + companyAppsecrectKey);
+        string sign = EncryptString(companyAppId + src + salt + companyAppsecrectKey);
         string url = baseUrl;
-        // Only the query text is URL-encoded. from and to are appended as given, so they must
+        // Only the query text is URL-encoded. froms and tos are appended as given, so they must
         // already be safe codes such as the keys of SupportLangs.
-        url += "q=" + HttpUtility.UrlEncode(q1);
-        url += "&from=" + from;
-        url += "&to=" + to;
+        url += "q=" + HttpUtility.UrlEncode(src);
+        url += "&from=" + froms;
+        url += "&to=" + tos;
         url += "&appid=" + companyAppId;
         url += "&salt=" + salt;
         url += "&sign=" + sign;
@@ -81,7 +78,7 @@ namespace CmThirdPartyService
         BaiduTranslateResult objResult = new BaiduTranslateResult();
 
         //英转中
-        if (from == "en" && to == "zh")
+        if (froms == "en" && tos == "zh")
         {
           var transResult = HttpRequestService.Get<BaiduTranslateEnToCnResult>(url, "", "", "application/json");
           if (string.IsNullOrEmpty(transResult.error_code))
@@ -106,7 +103,7 @@ namespace CmThirdPartyService
 
         }
         //中转英
-        else if (from == "zh" && to == "en")
+        else if (froms == "zh" && tos == "en")
         {
           var transResult = HttpRequestService.Get<BaiduTranslateCnToEnResult>(url, "", "", "application/json");
 
