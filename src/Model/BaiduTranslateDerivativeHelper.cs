@@ -152,23 +152,23 @@ namespace CmThirdPartyService.Model
                         {
                           // One CnCnMeans is built per exp entry, holding each main line followed
                           // by its sub lines in the order they arrive.
-                          CnCnMeans cincMeans = new CnCnMeans();
+                          CnCnMeans cnCnMeans = new CnCnMeans();
 
                           foreach (var des in exp.des)
                           {
-                            cincMeans.Example.Add(des.main);
+                            cnCnMeans.Example.Add(des.main);
                             if (des.sub != null)
                             {
                               if (des.sub.Length > 0)
                               {
                                 foreach (var sub in des.sub)
                                 {
-                                  cincMeans.Example.Add(sub?.ToString());
+                                  cnCnMeans.Example.Add(sub?.ToString());
                                 }
                               }
                             }
                           }
-                          detailMeans.CnCnMeans.Add(cincMeans);
+                          detailMeans.CnCnMeans.Add(cnCnMeans);
                         }
 
                       }
@@ -201,22 +201,22 @@ namespace CmThirdPartyService.Model
                     {
                       if (exp.des.Length > 0)
                       {
-                        CnCnMeans cincMeans = new CnCnMeans();
+                        CnCnMeans cnCnMeans = new CnCnMeans();
                         foreach (var des in exp.des)
                         {
-                          cincMeans.Example.Add(des.main);
+                          cnCnMeans.Example.Add(des.main);
                           if (des.sub != null)
                           {
                             if (des.sub.Length > 0)
                             {
                               foreach (var sub in des.sub)
                               {
-                                cincMeans.Example.Add(sub);
+                                cnCnMeans.Example.Add(sub);
                               }
                             }
                           }
                         }
-                        detailMeans.CnCnMeans.Add(cincMeans);
+                        detailMeans.CnCnMeans.Add(cnCnMeans);
                       }
                     }
                   }
